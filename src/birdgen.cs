@@ -1,0 +1,48 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
+
+[Serializable]
+public class birdgen : MonoBehaviour
+{
+    public Array bird_array = new Array((object[])new string[2]
+    {
+        "bird_general",
+        "bird_general"
+    });
+
+    public int gen_new;
+
+    public int apears = 0;
+
+    public virtual void Start()
+    {
+        // Random.Range with int arguments excludes the upper bound, so with two entries num is
+        // always 0.
+        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
+        object obj = ((Array)this.bird_array)[num];
+        ((bird)((Component)GameObject.Find((string)(object)obj)).GetComponent("bird")).start = 1;
+        this.apears++;
+        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+    }
+
+    public virtual void Update()
+    {
+        if (this.gen_new != 1)
+        {
+            return;
+        }
+        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
+        object obj = ((Array)this.bird_array)[num];
+        ((bird)((Component)GameObject.Find((string)(object)obj)).GetComponent("bird")).destroyed = 0;
+        this.apears++;
+        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        // Cleared so that each request places the bird only once.
+        this.gen_new = 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

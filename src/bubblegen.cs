@@ -1,0 +1,49 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Array = UnityScript.Lang.Array;
+
+[Serializable]
+public class bubblegen : MonoBehaviour
+{
+    public Array bird_array = new Array((object[])new string[2]
+    {
+        "bubble_collect",
+        "bubble_collect"
+    });
+
+    public int gen_new;
+
+    public int apears = 0;
+
+    public virtual void Start()
+    {
+        // The int upper bound is exclusive, so num is always 0 here.
+        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
+        object obj = ((Array)this.bird_array)[num];
+        ((bubble)((Component)GameObject.Find((string)(object)obj)).GetComponent("bubble")).start = 1;
+        this.apears++;
+        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+    }
+
+    public virtual void Update()
+    {
+        // Start already counts one appearance. At most four more bubbles follow, five in all.
+        if (this.gen_new != 1 || this.apears >= 5)
+        {
+            return;
+        }
+        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
+        object obj = ((Array)this.bird_array)[num];
+        ((bubble)((Component)GameObject.Find((string)(object)obj)).GetComponent("bubble")).destroyed = 0;
+        this.apears++;
+        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        // Cleared so each request places one bubble. The bubble sets gen_new again 15 s after it
+        // is picked up.
+        this.gen_new = 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class insclick : MonoBehaviour
+{
+	public insclick()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Application.LoadLevel(4);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class loginfb : MonoBehaviour
+{
+	public loginfb()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}
