@@ -22,9 +22,9 @@ public class birdgen : MonoBehaviour
         // always 0.
         int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
         object obj = ((Array)this.bird_array)[num];
-        ((bird)((Component)GameObject.Find((string)(object)obj)).GetComponent("bird")).start = 1;
+        ((bird)GameObject.Find((string)(object)obj).GetComponent("bird")).start = 1;
         this.apears++;
-        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -35,9 +35,9 @@ public class birdgen : MonoBehaviour
         }
         int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
         object obj = ((Array)this.bird_array)[num];
-        ((bird)((Component)GameObject.Find((string)(object)obj)).GetComponent("bird")).destroyed = 0;
+        ((bird)GameObject.Find((string)(object)obj).GetComponent("bird")).destroyed = 0;
         this.apears++;
-        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
         // Cleared so that each request places the bird only once.
         this.gen_new = 0;
     }

@@ -56,7 +56,7 @@ public class bubble : MonoBehaviour
             this.frames++;
             if (!((Renderer)((Component)this).renderer).isVisible)
             {
-                Vector3 position = ((Component)GameObject.Find("First Person Controller")).transform.position;
+                Vector3 position = GameObject.Find("First Person Controller").transform.position;
                 Vector3 position2 = ((Component)this).gameObject.transform.position;
                 // Off screen, a bubble ahead of the runner drifts slowly so it can be caught up,
                 // and one behind drifts fast. Sign returns 1 when the x values are equal.
@@ -109,16 +109,16 @@ public class bubble : MonoBehaviour
         {
             ((Component)this).audio.Play();
             this.destroyed = 1;
-            ((CharacterMotor)(object)((Component)GameObject.Find("First Person Controller")).GetComponent("CharacterMotor")).shield = 1;
+            ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 1;
             // The "shield" tag makes enemy triggers, which check for "Player", ignore the runner
             // for 5 s.
             GameObject.Find("First Person Controller").tag = (string)"shield";
             yield return (object)new WaitForSeconds(5f);
-            ((CharacterMotor)(object)((Component)GameObject.Find("First Person Controller")).GetComponent("CharacterMotor")).shield = 0;
+            ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 0;
             GameObject.Find("First Person Controller").tag = (string)"Player";
             // A new bubble is requested 10 s after the shield ends, which is 15 s after pickup.
             yield return (object)new WaitForSeconds(10f);
-            ((bubblegen)((Component)GameObject.Find("Main Camera")).GetComponent("bubblegen")).gen_new = 1;
+            ((bubblegen)GameObject.Find("Main Camera").GetComponent("bubblegen")).gen_new = 1;
         }
     }
 

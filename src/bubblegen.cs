@@ -21,9 +21,9 @@ public class bubblegen : MonoBehaviour
         // The int upper bound is exclusive, so num is always 0 here.
         int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
         object obj = ((Array)this.bird_array)[num];
-        ((bubble)((Component)GameObject.Find((string)(object)obj)).GetComponent("bubble")).start = 1;
+        ((bubble)GameObject.Find((string)(object)obj).GetComponent("bubble")).start = 1;
         this.apears++;
-        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -35,9 +35,9 @@ public class bubblegen : MonoBehaviour
         }
         int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
         object obj = ((Array)this.bird_array)[num];
-        ((bubble)((Component)GameObject.Find((string)(object)obj)).GetComponent("bubble")).destroyed = 0;
+        ((bubble)GameObject.Find((string)(object)obj).GetComponent("bubble")).destroyed = 0;
         this.apears++;
-        ((Component)GameObject.Find((string)(object)obj)).transform.position = new Vector3(((Component)GameObject.Find("First Person Controller")).transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
         // Cleared so each request places one bubble. The bubble sets gen_new again 15 s after it
         // is picked up.
         this.gen_new = 0;

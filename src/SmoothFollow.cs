@@ -1,5 +1,15 @@
-public class smoothfollow : UnityEngine.MonoBehaviour
+public class SmoothFollow : UnityEngine.MonoBehaviour
 {
+    public static string cur_play;
+    public string current_state;
+    public int total;
+    public int rem;
+    public int destroyed;
+    public int cam_dir;
+    public int collected;
+    public int collectedr;
+    public int remr;
+    public int destroyedr;
     public UnityEngine.Transform target;
 	public float distance = 3.0f;
 	public float height = 3.0f;
