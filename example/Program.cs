@@ -30,7 +30,19 @@ public static class Commands
         var rest = words.Length > 1 ? words[1] : "";
         if (words[0] == "" || words[0].StartsWith("#")) return;
         output.WriteLine($"> {line.Trim()}");
-        switch (words[0])
+        try
+        {
+            Do(words[0], rest, output);
+        }
+        catch (NullReferenceException)
+        {
+            output.WriteLine("no such object");
+        }
+    }
+
+    static void Do(string command, string rest, TextWriter output)
+    {
+        switch (command)
         {
             case "tap":
                 GameObject.Find(rest).SendMessage("OnMouseDown");
@@ -59,7 +71,7 @@ public static class Commands
                 break;
             case "show":
             case "hide":
-                GameObject.Find(rest).GetComponent<Renderer>().isVisible = words[0] == "show";
+                GameObject.Find(rest).GetComponent<Renderer>().isVisible = command == "show";
                 break;
             case "screen":
                 output.WriteLine($"scene {Application.loadedLevel}, volume {AudioListener.volume}");
@@ -74,7 +86,7 @@ public static class Commands
                 output.WriteLine($"{o.name}: tag {o.tag}, at {o.transform.position}, rotation {o.transform.rotation}");
                 foreach (var c in o.GetComponents<Component>().Where(c => !(c is Transform)))
                     output.WriteLine($"  {c.GetType().Name}: " + string.Join(", ", c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-                        .Select(f => $"{f.Name} {Show(f.GetValue(c))}")));
+                        .Where(f => !f.IsStatic || !(c is Behaviour) || c is MonoBehaviour).Select(f => $"{f.Name} {Show(f.GetValue(c))}")));
                 break;
             case "set":
                 var target = rest.Split(' ', 2);

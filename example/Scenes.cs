@@ -39,7 +39,7 @@ public static class Scenes
 
     public static void Build(int scene)
     {
-        var camera = Obj("Main Camera", new Vector3(0, y + 3, z - 3), typeof(Camera));
+        var camera = Obj("Main Camera", new Vector3(0, y + 1, z - 10), typeof(Camera));
         switch (scene)
         {
             case 0:
