@@ -86,7 +86,7 @@ public static class Commands
                 output.WriteLine($"{o.name}: tag {o.tag}, at {o.transform.position}, rotation {o.transform.rotation}");
                 foreach (var c in o.GetComponents<Component>().Where(c => !(c is Transform)))
                     output.WriteLine($"  {c.GetType().Name}: " + string.Join(", ", c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static)
-                        .Where(f => !f.IsStatic || !(c is Behaviour) || c is MonoBehaviour).Select(f => $"{f.Name} {Show(f.GetValue(c))}")));
+                        .Where(f => !f.IsStatic || c is MonoBehaviour).Select(f => $"{f.Name} {Show(f.GetValue(c))}")));
                 break;
             case "set":
                 var target = rest.Split(' ', 2);

@@ -86,8 +86,9 @@ public static class Scenes
                 var runner = Obj("First Person Controller", new Vector3(0, y, z), typeof(CharacterMotor), typeof(Collider));
                 runner.tag = "Player";
                 foreach (var t in new[] { typeof(SmoothFollow), typeof(AudioSource), typeof(enemygen), typeof(bubblegen), typeof(birdgen) }) camera.AddComponent(t);
-                camera.GetComponent<SmoothFollow>().target = runner.transform;
-                camera.GetComponent<SmoothFollow>().remr = 5;
+                var follow = camera.GetComponent<SmoothFollow>();
+                follow.target = runner.transform;
+                follow.remr = 5;
                 Obj("modiobject", typeof(Animator));
                 foreach (var layer in new[] { "city", "road", "toplayer" }) Obj(layer, new Vector3(0, y, z), typeof(parallex));
                 Child(Obj("cpanel"), "statename", typeof(TextMesh));
