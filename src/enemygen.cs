@@ -32,6 +32,7 @@ public UnityScript.Lang.Array enemy_array = new UnityScript.Lang.Array(new objec
 	// SendMessage runs get_enemy right away, so cur_enemy is set before Update first uses it.
 	SendMessage("get_enemy");
 	processing = 1;
+	curtime = Time.time;
     }
 
     // Update is called once per frame
@@ -45,7 +46,6 @@ public UnityScript.Lang.Array enemy_array = new UnityScript.Lang.Array(new objec
 	    }
 	
 	if (processing == 1) {
-	    curtime = Time.time;
 	    // While the runner is colliding or rem has run out, the obstacle holds its position.
 	    if ((GameObject.Find("First Person Controller").GetComponent<CharacterMotor>().coll_count > 0)|| (GameObject.Find("Main Camera").GetComponent<SmoothFollow>().rem <= 0)) {
 		cur_enemy.transform.position = cur_enemy.transform.position + Vector3.left * 0 * Time.deltaTime;
@@ -60,6 +60,8 @@ public UnityScript.Lang.Array enemy_array = new UnityScript.Lang.Array(new objec
 		cur_enemy.transform.position = cur_enemy.transform.position - new Vector3(1 * Time.deltaTime + (Time.time - curtime) * cur_enemy.GetComponent<enemy>().speed, 0, 0);
 		    
 	    }
+	    // The time of this frame, so that the next frame's move adds speed for the time between.
+	    curtime = Time.time;
 	    }
 	
     }

@@ -55,7 +55,7 @@ public class RunnerTests
         Assert.InRange(x - X("Main Camera"), 4f - 0.1f, 24f);
         Assert.All(Scenes.obstacles.Where(n => n != current.name), n => Assert.Equal(-50f, X(n)));
         Play.Do("run 10");
-        Assert.Equal(x - 0.2f, current.transform.position.x, 3);
+        Assert.Equal(x - 10 * 0.02f * (1 + current.GetComponent<enemy>().speed), current.transform.position.x, 3);
     }
 
     [Fact]
@@ -75,7 +75,7 @@ public class RunnerTests
         MoveTo(current, X("road") - 4.7f);
         Play.Do("run 2");
         Assert.Same(current, Obstacles.cur_enemy);
-        Assert.Equal(X("road") - 4.74f, current.transform.position.x, 3);
+        Assert.Equal(X("road") - 4.7f - 2 * 0.02f * (1 + current.GetComponent<enemy>().speed), current.transform.position.x, 3);
         MoveTo(current, X("road") - 4.8f);
         Play.Do("run 2");
         Assert.True(Obstacles.cur_enemy.transform.position.x > X("Main Camera") + 3.9f);
@@ -181,7 +181,8 @@ public class RunnerTests
     {
         Play.Run("Modi", 1);
         var shown = Play.Do("hit rocket", "run 1", "screen");
-        Assert.Contains("played rocket", shown);
+        Assert.Contains("played One shot audio", shown);
+        Assert.DoesNotContain("played rocket", shown);
         Assert.Null(GameObject.Find("rocket"));
         Assert.Equal(1, Camera.collectedr);
         Assert.Equal(4, Camera.remr);
