@@ -234,14 +234,15 @@ namespace UnityEngine
         public static string deviceUniqueIdentifier => Environment.MachineName;
     }
 
-    /// <summary>Loads the files of Resources/ beside the program by name: images as textures or sprites, sounds as clips.</summary>
+    /// <summary>Loads the files of Resources/ beside the program by name, the extension left out: images as textures or sprites, sounds as clips.</summary>
     public static class Resources
     {
         public static Object Load(string path) => Load(path, typeof(Object));
 
         public static Object Load(string path, Type type)
         {
-            var file = Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "Resources"), path + ".*").FirstOrDefault();
+            var folder = Path.Combine(AppContext.BaseDirectory, "Resources");
+            var file = Directory.GetFiles(folder).FirstOrDefault(f => Path.ChangeExtension(f, null) == Path.Combine(folder, path));
             if (file == null) return null;
             Object asset = Path.GetExtension(file) != ".png" ? new AudioClip() : type == typeof(Sprite) ? new Sprite() : new Texture2D();
             asset.name = path;

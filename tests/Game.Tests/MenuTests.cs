@@ -35,6 +35,7 @@ public class MenuTests
         Play.Start("tap instructions", "run 1", "touch move 5", "run 3");
         Assert.Equal(4, Application.loadedLevel);
         Assert.Equal(60f, Play.Get<intro>("instructions").scrollPosition.y);
+        Assert.Contains("button 0 image instruction_top", GUI.drawn);
         Play.Stats.level = 2;
         Play.Stats.s = 1;
         Play.Do("touch begin back", "run 1", "touch hold", "run 24");
