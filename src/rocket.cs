@@ -1,6 +1,6 @@
 using System;
 /// <summary>
-/// OnTriggerEnter calls audio.Play, which needs the AudioSource this attribute guarantees.
+/// OnTriggerEnter plays the clip of the AudioSource this attribute guarantees.
 /// </summary>
 [UnityEngine.RequireComponent(typeof(UnityEngine.AudioSource))]
 public class rocket : UnityEngine.MonoBehaviour
@@ -52,13 +52,15 @@ public  void  Awake (){
 	}
 
 	/// <summary>
-	/// Player or shield contact plays the sound, marks the rocket collected and spawns a
+	/// The first Player or shield contact plays the sound, marks the rocket collected and spawns a
 	/// replacement. It then updates counters and banks one in collectedr.
 	/// </summary>
 	public  void  OnTriggerEnter ( UnityEngine.Collider other  ){
-		if(other.tag == "Player" || other.tag == "shield")
+		if((other.tag == "Player" || other.tag == "shield") && this.collected == 0)
 		{
-			this.audio.Play(); 
+			// The rocket goes at the end of this frame and its own AudioSource with it, so the
+			// sound plays from a source of its own.
+			UnityEngine.AudioSource.PlayClipAtPoint(this.audio.clip, transform.position);
 			this.collected = 1;
 			// Clearing seen keeps Update from processing this rocket again before Destroy takes
 			// effect at frame end.

@@ -27,6 +27,9 @@ namespace UnityEngine
         public AudioClip clip;
 
         public void Play() => played.Add($"{name}: {clip?.name ?? "(no clip)"}");
+
+        /// <summary>Plays the clip at that point from a source of its own, which outlives the caller's object.</summary>
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => played.Add($"One shot audio at {position}: {clip?.name ?? "(no clip)"}");
     }
 
     public class AudioListener : Behaviour
