@@ -6,7 +6,7 @@ using Array = UnityScript.Lang.Array;
 [Serializable]
 public class birdgen : MonoBehaviour
 {
-    public Array bird_array = new Array((object[])new string[2]
+    public Array bird_array = new Array(new string[2]
     {
         "bird_general",
         "bird_general"
@@ -20,11 +20,11 @@ public class birdgen : MonoBehaviour
     {
         // Random.Range with int arguments excludes the upper bound, so with two entries num is
         // always 0.
-        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
-        object obj = ((Array)this.bird_array)[num];
-        ((bird)GameObject.Find((string)(object)obj).GetComponent("bird")).start = 1;
+        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object obj = this.bird_array[num];
+        ((bird)GameObject.Find((string)obj).GetComponent("bird")).start = 1;
         this.apears++;
-        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -33,11 +33,11 @@ public class birdgen : MonoBehaviour
         {
             return;
         }
-        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
-        object obj = ((Array)this.bird_array)[num];
-        ((bird)GameObject.Find((string)(object)obj).GetComponent("bird")).destroyed = 0;
+        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object obj = this.bird_array[num];
+        ((bird)GameObject.Find((string)obj).GetComponent("bird")).destroyed = 0;
         this.apears++;
-        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
         // Cleared so that each request places the bird only once.
         this.gen_new = 0;
     }

@@ -54,10 +54,10 @@ public class bubble : MonoBehaviour
         if (this.destroyed == 0)
         {
             this.frames++;
-            if (!((Renderer)((Component)this).renderer).isVisible)
+            if (!this.renderer.isVisible)
             {
                 Vector3 position = GameObject.Find("First Person Controller").transform.position;
-                Vector3 position2 = ((Component)this).gameObject.transform.position;
+                Vector3 position2 = this.gameObject.transform.position;
                 // Off screen, a bubble ahead of the runner drifts slowly so it can be caught up,
                 // and one behind drifts fast. Sign returns 1 when the x values are equal.
                 if (Mathf.Sign(position2.x - position.x) == 1)
@@ -92,14 +92,14 @@ public class bubble : MonoBehaviour
             {
                 this.currentvspeed = 0f - this.minvspeed;
             }
-            ((Component)this).transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
+            this.transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
         }
-        else if (((Renderer)((Component)this).renderer).isVisible == flag)
+        else if (this.renderer.isVisible == flag)
         {
             // After pickup, the bubble slides back while visible and stops once off screen. It
             // stays there until bubblegen clears destroyed.
             this.currentspeed = 0f - this.maxspeed_out;
-            ((Component)this).transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
+            this.transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
         }
     }
 
@@ -107,17 +107,17 @@ public class bubble : MonoBehaviour
     {
         if (other.tag == "Player")
         {
-            ((Component)this).audio.Play();
+            this.audio.Play();
             this.destroyed = 1;
-            ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 1;
+            ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 1;
             // The "shield" tag makes enemy triggers, which check for "Player", ignore the runner
             // for 5 s.
-            GameObject.Find("First Person Controller").tag = (string)"shield";
-            yield return (object)new WaitForSeconds(5f);
-            ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 0;
-            GameObject.Find("First Person Controller").tag = (string)"Player";
+            GameObject.Find("First Person Controller").tag = "shield";
+            yield return new WaitForSeconds(5f);
+            ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).shield = 0;
+            GameObject.Find("First Person Controller").tag = "Player";
             // A new bubble is requested 10 s after the shield ends, which is 15 s after pickup.
-            yield return (object)new WaitForSeconds(10f);
+            yield return new WaitForSeconds(10f);
             ((bubblegen)GameObject.Find("Main Camera").GetComponent("bubblegen")).gen_new = 1;
         }
     }

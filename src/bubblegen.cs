@@ -6,7 +6,7 @@ using Array = UnityScript.Lang.Array;
 [Serializable]
 public class bubblegen : MonoBehaviour
 {
-    public Array bird_array = new Array((object[])new string[2]
+    public Array bird_array = new Array(new string[2]
     {
         "bubble_collect",
         "bubble_collect"
@@ -19,11 +19,11 @@ public class bubblegen : MonoBehaviour
     public virtual void Start()
     {
         // The int upper bound is exclusive, so num is always 0 here.
-        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
-        object obj = ((Array)this.bird_array)[num];
-        ((bubble)GameObject.Find((string)(object)obj).GetComponent("bubble")).start = 1;
+        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object obj = this.bird_array[num];
+        ((bubble)GameObject.Find((string)obj).GetComponent("bubble")).start = 1;
         this.apears++;
-        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -33,11 +33,11 @@ public class bubblegen : MonoBehaviour
         {
             return;
         }
-        int num = UnityEngine.Random.Range(0, ((Array)this.bird_array).length - 1);
-        object obj = ((Array)this.bird_array)[num];
-        ((bubble)GameObject.Find((string)(object)obj).GetComponent("bubble")).destroyed = 0;
+        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object obj = this.bird_array[num];
+        ((bubble)GameObject.Find((string)obj).GetComponent("bubble")).destroyed = 0;
         this.apears++;
-        GameObject.Find((string)(object)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
         // Cleared so each request places one bubble. The bubble sets gen_new again 15 s after it
         // is picked up.
         this.gen_new = 0;

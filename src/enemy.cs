@@ -19,14 +19,14 @@ public class enemy : MonoBehaviour
 
     public int seen;
 
-    public Array enemy_array = new Array((object[])new string[3]
+    public Array enemy_array = new Array(new string[3]
     {
         "bus",
         "hurdle",
         "stone"
     });
 
-    public Array img_array = new Array((object[])new string[12]
+    public Array img_array = new Array(new string[12]
     {
         "Andhrapradesh",
         "Bihar",
@@ -71,10 +71,10 @@ public class enemy : MonoBehaviour
     public virtual void Awake()
     {
         // The target lies 0 to 20 units along +x from the spawn point, at the same y and z.
-        this.target = new Vector3(Mathf.Abs(((UnityEngine.Random.insideUnitSphere) * 20).x), 0f, 0f) + ((Component)this).transform.position;
+        this.target = new Vector3(Mathf.Abs(((UnityEngine.Random.insideUnitSphere) * 20).x), 0f, 0f) + this.transform.position;
         this.obj_y = this.target.y;
         this.obj_z = this.target.z;
-        this.audio3 = ((Component)this).gameObject.GetComponents<AudioSource>();
+        this.audio3 = this.gameObject.GetComponents<AudioSource>();
         this.script_start = 0;
     }
 
@@ -84,12 +84,12 @@ public class enemy : MonoBehaviour
         // from playerstats to the camera, so rem starts equal to total.
         if (this.script_start == 0)
         {
-            int current_index = ((gamecontroller)(object)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_index;
-            ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).current_state = ((gamecontroller)(object)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_state;
-            ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).total = UnityBuiltins.parseInt(((gamecontroller)(object)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
-            ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = UnityBuiltins.parseInt(((gamecontroller)(object)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
+            int current_index = ((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_index;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).current_state = ((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_state;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).total = UnityBuiltins.parseInt(((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = UnityBuiltins.parseInt(((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
             this.script_start = 1;
-            ((TextMesh)(object)GameObject.Find("cpanel/statename").GetComponent("TextMesh")).text = ((gamecontroller)(object)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_state;
+            ((TextMesh)GameObject.Find("cpanel/statename").GetComponent("TextMesh")).text = ((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_state;
         }
     }
 
@@ -102,22 +102,22 @@ public class enemy : MonoBehaviour
         // Inspector.
         if (other.tag == "Player")
         {
-            ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem - this.lost_count;
-            ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed = ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed + this.lost_count;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem - this.lost_count;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed + this.lost_count;
             Component[] array = GameObject.Find("Main Camera").GetComponents<AudioSource>();
-            ((Component)this).audio.Play();
-            int cam_dir = ((SmoothFollow)(object)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).cam_dir;
+            this.audio.Play();
+            int cam_dir = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).cam_dir;
             Animator animator = (Animator)GameObject.Find("modiobject").GetComponent("Animator");
             // Both camera directions set the same flags: blink and coll_count become 1.
             if (cam_dir >= 0)
             {
-                ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).blink = 1;
-                ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).coll_count = 1;
+                ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).blink = 1;
+                ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).coll_count = 1;
             }
             else
             {
-                ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).blink = 1;
-                ((CharacterMotor)(object)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).coll_count = 1;
+                ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).blink = 1;
+                ((CharacterMotor)GameObject.Find("First Person Controller").GetComponent("CharacterMotor")).coll_count = 1;
             }
         }
     }

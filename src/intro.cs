@@ -73,8 +73,8 @@ public class intro : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = this.skin;
-		this.scrollPosition = GUI.BeginScrollView(new Rect(0, 0, (float)Screen.width, (float)Screen.height), this.scrollPosition, new Rect(0, 0, (float)(5 * Screen.width / 6), (float)(2 * Screen.height)));
-		Rect buttonRect = new Rect((float)(Screen.width / 12), 0, (float)(5 * Screen.width / 6), (float)(2 * Screen.height));
+		this.scrollPosition = GUI.BeginScrollView(new Rect(0, 0, Screen.width, Screen.height), this.scrollPosition, new Rect(0, 0, 5 * Screen.width / 6, 2 * Screen.height));
+		Rect buttonRect = new Rect(Screen.width / 12, 0, 5 * Screen.width / 6, 2 * Screen.height);
 		GUI.Button(buttonRect, (Texture)Resources.Load("instruction_top"));
 		GUI.EndScrollView();
 	}

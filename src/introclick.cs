@@ -49,12 +49,12 @@ public class introclick : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		if (!object.ReferenceEquals(this.async, null))
+		if (this.async != null)
 		{
-			GUI.DrawTexture(new Rect((float)(Screen.width / 3), (float)(Screen.height / 2), (float)(Screen.width / 3), (float)(Screen.height / 12)), this.emptyProgressBar);
-			GUI.DrawTexture(new Rect((float)(Screen.width / 3), (float)(Screen.height / 2), (float)(Screen.width / 3) * this.async.progress, (float)(Screen.height / 12)), this.fullProgressBar);
+			GUI.DrawTexture(new Rect(Screen.width / 3, Screen.height / 2, Screen.width / 3, Screen.height / 12), this.emptyProgressBar);
+			GUI.DrawTexture(new Rect(Screen.width / 3, Screen.height / 2, (Screen.width / 3) * this.async.progress, Screen.height / 12), this.fullProgressBar);
 			GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-			GUI.Label(new Rect((float)(Screen.width / 3), (float)(Screen.height / 2), (float)(Screen.width / 3), (float)(Screen.height / 12)), string.Format("{0:N0}%", this.async.progress * 100f));
+			GUI.Label(new Rect(Screen.width / 3, Screen.height / 2, Screen.width / 3, Screen.height / 12), string.Format("{0:N0}%", this.async.progress * 100f));
 		}
 	}
 
