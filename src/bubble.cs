@@ -50,7 +50,6 @@ public class bubble : MonoBehaviour
 
     public virtual void Update()
     {
-        bool flag = true;
         if (this.destroyed == 0)
         {
             this.frames++;
@@ -94,7 +93,7 @@ public class bubble : MonoBehaviour
             }
             this.transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
         }
-        else if (this.renderer.isVisible == flag)
+        else if (this.renderer.isVisible)
         {
             // After pickup, the bubble slides back while visible and stops once off screen. It
             // stays there until bubblegen clears destroyed.

@@ -84,7 +84,6 @@ public class enemy : MonoBehaviour
         // from playerstats to the camera, so rem starts equal to total.
         if (this.script_start == 0)
         {
-            int current_index = ((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_index;
             ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).current_state = ((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).current_state;
             ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).total = UnityBuiltins.parseInt(((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
             ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = UnityBuiltins.parseInt(((gamecontroller)GameObject.Find("playerstats").GetComponent("gamecontroller")).seats);
@@ -104,10 +103,8 @@ public class enemy : MonoBehaviour
         {
             ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem - this.lost_count;
             ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed + this.lost_count;
-            Component[] array = GameObject.Find("Main Camera").GetComponents<AudioSource>();
             this.audio.Play();
             int cam_dir = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).cam_dir;
-            Animator animator = (Animator)GameObject.Find("modiobject").GetComponent("Animator");
             // Both camera directions set the same flags: blink and coll_count become 1.
             if (cam_dir >= 0)
             {

@@ -231,8 +231,7 @@ public object cm_name;
 			// current_index must hold a boxed int, because each lookup below unboxes it with
 			// (int).
 			stateindex = GameObject.Find("playerstats").GetComponent<gamecontroller>().current_index;
-			object cm_tname = cm_array[(int)stateindex];
-			cm_name = cm_tname.ToString();
+			cm_name = cm_array[(int)stateindex].ToString();
 			cm_s = 1;
 			object seat_tname = seats_array[(int)stateindex];
 			seats_no = seat_tname.ToString();
@@ -240,11 +239,9 @@ public object cm_name;
 			// it.
 			GameObject.Find("playerstats").GetComponent<gamecontroller>().seats =  seat_tname.ToString();
 			seats_s = 1;
-			object party_tname = party_array[(int)stateindex];
-			r_party = party_tname.ToString();
+			r_party = party_array[(int)stateindex].ToString();
 			r_s = 1;
-			object agenda_tname = agenda_array[(int)stateindex];
-			r_agenda = agenda_tname.ToString();
+			r_agenda = agenda_array[(int)stateindex].ToString();
 			r_as = 1;
 			object enemy_tname = null;
 			// The comparisons are exact and case-sensitive. current must be one of these four
@@ -276,16 +273,6 @@ public object cm_name;
 	public virtual void OnGUI () {
 		GUI.skin = skin;	
 		
-		float curwidth = Screen.width * 0.45f;
-		float curheight = Screen.height * 0.75f;
-		float curheight2 = Screen.height * 0.85f;
-		float curwidth2 = Screen.width * 0.48f;
-		float crsplheight = curheight * 0.3f;
-		float asheight = crsplheight * 0.25f;
-		GUIStyle custstyle = GUI.skin.GetStyle("labelstate2");
-		GUIStyle custstyle2 = GUI.skin.GetStyle("labelseat2");
-		GUIStyle custstyle3 = GUI.skin.GetStyle("labelparty");
-		GUIStyle custstyle4 = GUI.skin.GetStyle("labelagenda");
 		// The _s flags are set once in Start. OnGUI runs several times per frame, so these
 		// assignments repeat each time.
 		if (cm_s == 1) {

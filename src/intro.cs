@@ -26,7 +26,6 @@ public class intro : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool pressed = true;
 		if (Input.touchCount == 1)
 		{
 			Touch touch = Input.GetTouch(0);
@@ -39,7 +38,7 @@ public class intro : MonoBehaviour
 			{
 				if (touch.phase == TouchPhase.Stationary)
 				{
-					if (this.newTouch == pressed && !(Time.time - this.touchTime <= 0.5f))
+					if (this.newTouch && !(Time.time - this.touchTime <= 0.5f))
 					{
 						RaycastHit hit = new RaycastHit();
 						Ray ray = Camera.main.ScreenPointToRay(touch.position);

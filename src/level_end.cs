@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Text;
 using UnityEngine;
 using UnityScript.Lang;
 using Array = UnityScript.Lang.Array;
@@ -47,8 +46,7 @@ public class level_end : MonoBehaviour
 
 	public virtual IEnumerator upload_score()
 	{
-		string cmurl = new StringBuilder("http://game-scores.example/modi/update_val.php?table=global_scores&state=").Append(((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current_index.ToString()).Append("&player=").Append(((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current.ToString()).Append("&device_id=").Append(SystemInfo.deviceUniqueIdentifier).Append("&score=").Append(((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).collected.ToString()).ToString();
-		WWW hs_post = new WWW(cmurl);
+		WWW hs_post = new WWW("http://game-scores.example/modi/update_val.php?table=global_scores&state=" + ((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current_index.ToString() + "&player=" + ((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current.ToString() + "&device_id=" + SystemInfo.deviceUniqueIdentifier + "&score=" + ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).collected.ToString());
 		yield return hs_post;
 	}
 
@@ -70,7 +68,7 @@ public class level_end : MonoBehaviour
 			string nextState = this.state_array[nextIndex].ToString();
 			string player = ((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current.ToString();
 			string state = ((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current_state.ToString();
-			PlayerPrefs.SetInt(new StringBuilder("Player:").Append(player).Append("state:").Append(state).ToString(), ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).collected);
+			PlayerPrefs.SetInt("Player:" + player + "state:" + state, ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).collected);
 			((TextMesh)GameObject.Find("NEXT_STATE/state_lost").GetComponent(typeof(TextMesh))).text = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).destroyed.ToString();
 			((TextMesh)GameObject.Find("NEXT_STATE/state_won").GetComponent(typeof(TextMesh))).text = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).collected.ToString();
 			((TextMesh)GameObject.Find("NEXT_STATE/state_comp").GetComponent(typeof(TextMesh))).text = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent(typeof(SmoothFollow))).current_state.ToString();

@@ -65,8 +65,7 @@ public class nextlevel : MonoBehaviour
 		}
 		int index = ((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current_index;
 		string state = this.state_array[index].ToString();
-		object seatsValue = this.seats_array[index];
-		string seats = seatsValue.ToString();
+		string seats = this.seats_array[index].ToString();
 		object enemies = null;
 		if (((gamecontroller)GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current == "Modi")
 		{

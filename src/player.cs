@@ -81,8 +81,6 @@ public class player : UnityEngine.MonoBehaviour
 	}
 
 	public void  Update (){
-		 bool flag= true;
-		string current = ((gamecontroller)UnityEngine.GameObject.Find("playerstats").GetComponent(typeof(gamecontroller))).current;
 	UnityEngine.Touch touch;
 		// Only a single finger is handled. With two or more fingers, touch input is ignored for
 		// that frame.
@@ -97,7 +95,7 @@ public class player : UnityEngine.MonoBehaviour
                     // A long press is a stationary finger held more than 0.5 s after arming. The
                     // object under it gets OnMouseDown as if clicked. Disarming makes one hold
                     // fire only once.
-                    if (this.newTouch == flag && UnityEngine.Time.time - this.touchTime > 0.5f) {
+                    if (this.newTouch && UnityEngine.Time.time - this.touchTime > 0.5f) {
                         UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(touch.position);
                         UnityEngine.RaycastHit hit2;
                         if (UnityEngine.Physics.Raycast(ray, out hit2)) {
@@ -118,7 +116,7 @@ public class player : UnityEngine.MonoBehaviour
                 }
             }
             // Counting starts only after OnGUI has finished summing total_score.
-            if (this.setscore == flag) {
+            if (this.setscore) {
                 if (this.view_local == false) {
                     // The label shows counter/2, so it rises one point every two frames. A total
                     // of 30 stops when counter reaches 60, after 61 frames. A total of 0 shows 0
