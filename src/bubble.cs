@@ -55,11 +55,11 @@ public class bubble : MonoBehaviour
             this.frames++;
             if (!this.renderer.isVisible)
             {
-                Vector3 position = GameObject.Find("First Person Controller").transform.position;
-                Vector3 position2 = this.gameObject.transform.position;
+                Vector3 runnerPosition = GameObject.Find("First Person Controller").transform.position;
+                Vector3 bubblePosition = this.gameObject.transform.position;
                 // Off screen, a bubble ahead of the runner drifts slowly so it can be caught up,
                 // and one behind drifts fast. Sign returns 1 when the x values are equal.
-                if (Mathf.Sign(position2.x - position.x) == 1)
+                if (Mathf.Sign(bubblePosition.x - runnerPosition.x) == 1)
                 {
                     this.currentspeed = this.minspeed_out;
                 }

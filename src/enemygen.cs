@@ -24,10 +24,10 @@ public UnityScript.Lang.Array enemy_array = new UnityScript.Lang.Array(new objec
 	string current_enemies = GameObject.Find("playerstats").GetComponent<gamecontroller>().current_enemy;
 	// Splits on the comma character. Each resulting name must match a scene object that has an
 	// enemy component, because get_enemy looks obstacles up by name.
-	string[] theArray = current_enemies.Split(","[0]);
+	string[] enemyNames = current_enemies.Split(","[0]);
 	// The three built-in obstacles stay and the state's list is appended. A name that appears
 	// twice is picked more often.
-	enemy_array = enemy_array.concat(theArray);
+	enemy_array = enemy_array.concat(enemyNames);
 	generate = 0;
 	// SendMessage runs get_enemy right away, so cur_enemy is set before Update first uses it.
 	SendMessage("get_enemy");
@@ -69,18 +69,18 @@ public UnityScript.Lang.Array enemy_array = new UnityScript.Lang.Array(new objec
     public virtual void get_enemy (){
 	// The integer Random.Range excludes the upper bound, so the index runs from 0 to length-1.
 	int i = Random.Range(0,enemy_array.length);
-	string a = (string)enemy_array[i];
-	int d = GameObject.Find(a).GetComponent<enemy>().next;
+	string enemyName = (string)enemy_array[i];
+	int next = GameObject.Find(enemyName).GetComponent<enemy>().next;
 	// The spawn distance is next plus 0 to 20. For example, next = 10 places the obstacle 10 to 30
 	// units ahead of the camera.
-	float d2 = Mathf.Abs((Random.insideUnitSphere * 20).x) + d;
-	GameObject.Find(a).GetComponent<enemy>().cur_obj = "First Person Controller";
-	object ytrans = GameObject.Find(a).GetComponent<enemy>().obj_y;
-	object ztrans = GameObject.Find(a).GetComponent<enemy>().obj_z;
+	float distance = Mathf.Abs((Random.insideUnitSphere * 20).x) + next;
+	GameObject.Find(enemyName).GetComponent<enemy>().cur_obj = "First Person Controller";
+	object ytrans = GameObject.Find(enemyName).GetComponent<enemy>().obj_y;
+	object ztrans = GameObject.Find(enemyName).GetComponent<enemy>().obj_z;
 	// x comes from the camera, while y and z come from the obstacle's own obj_y and obj_z.
-	Vector3 playerCoord = new Vector3((GameObject.Find("Main Camera")).transform.position.x,System.Convert.ToSingle(ytrans),System.Convert.ToSingle(ztrans)) + new Vector3(d2,0,0);
-	GameObject.Find(a).transform.position = playerCoord;
-	cur_enemy = GameObject.Find(a);
+	Vector3 spawnPosition = new Vector3((GameObject.Find("Main Camera")).transform.position.x,System.Convert.ToSingle(ytrans),System.Convert.ToSingle(ztrans)) + new Vector3(distance,0,0);
+	GameObject.Find(enemyName).transform.position = spawnPosition;
+	cur_enemy = GameObject.Find(enemyName);
 	}
 
 }

@@ -97,9 +97,9 @@ public class player : UnityEngine.MonoBehaviour
                     // fire only once.
                     if (this.newTouch && UnityEngine.Time.time - this.touchTime > 0.5f) {
                         UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(touch.position);
-                        UnityEngine.RaycastHit hit2;
-                        if (UnityEngine.Physics.Raycast(ray, out hit2)) {
-                            hit2.transform.gameObject.SendMessage("OnMouseDown");
+                        UnityEngine.RaycastHit hit;
+                        if (UnityEngine.Physics.Raycast(ray, out hit)) {
+                            hit.transform.gameObject.SendMessage("OnMouseDown");
                         }
                         this.newTouch = false;
                         this.longPressDetected = true;
