@@ -31,10 +31,6 @@ public class bubble : MonoBehaviour
 
     public int frames;
 
-    static bubble()
-    {
-    }
-
     /// <summary>
     /// Starts fast and rising until the first 1000-frame switch.
     /// </summary>

@@ -64,10 +64,6 @@ public class enemy : MonoBehaviour
 
     public object obj_z;
 
-    static enemy()
-    {
-    }
-
     public virtual void Awake()
     {
         // The target lies 0 to 20 units along +x from the spawn point, at the same y and z.

@@ -37,10 +37,6 @@ public class gamecontroller : MonoBehaviour
 		this.volume = 1;
 	}
 
-	static gamecontroller()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		this.cseats = 0;

@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class home : MonoBehaviour
 {
-	public home()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class insclick : MonoBehaviour
 {
-	public insclick()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

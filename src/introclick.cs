@@ -15,14 +15,6 @@ public class introclick : MonoBehaviour
 
 	public AsyncOperation async;
 
-	public introclick()
-	{
-	}
-
-	static introclick()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

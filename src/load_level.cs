@@ -5,10 +5,6 @@ public class load_level : MonoBehaviour
 {
 	public int level;
 
-	public load_level()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class loginfb : MonoBehaviour
 {
-	public loginfb()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}

@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class menu : MonoBehaviour
 {
-	public menu()
-	{
-	}
-
 	public virtual void Start()
 	{
 	}
