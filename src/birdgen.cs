@@ -18,13 +18,13 @@ public class birdgen : MonoBehaviour
 
     public virtual void Start()
     {
-        // Random.Range with int arguments excludes the upper bound, so with two entries num is
+        // Random.Range with int arguments excludes the upper bound, so with two entries index is
         // always 0.
-        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
-        object obj = this.bird_array[num];
-        ((bird)GameObject.Find((string)obj).GetComponent("bird")).start = 1;
+        int index = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object objectName = this.bird_array[index];
+        ((bird)GameObject.Find((string)objectName).GetComponent("bird")).start = 1;
         this.apears++;
-        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)objectName).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -33,11 +33,11 @@ public class birdgen : MonoBehaviour
         {
             return;
         }
-        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
-        object obj = this.bird_array[num];
-        ((bird)GameObject.Find((string)obj).GetComponent("bird")).destroyed = 0;
+        int index = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object objectName = this.bird_array[index];
+        ((bird)GameObject.Find((string)objectName).GetComponent("bird")).destroyed = 0;
         this.apears++;
-        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)objectName).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 8.84872f, 514.6723f, 1069.511f);
         // Cleared so that each request places the bird only once.
         this.gen_new = 0;
     }

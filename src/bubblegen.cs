@@ -18,12 +18,12 @@ public class bubblegen : MonoBehaviour
 
     public virtual void Start()
     {
-        // The int upper bound is exclusive, so num is always 0 here.
-        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
-        object obj = this.bird_array[num];
-        ((bubble)GameObject.Find((string)obj).GetComponent("bubble")).start = 1;
+        // The int upper bound is exclusive, so index is always 0 here.
+        int index = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object objectName = this.bird_array[index];
+        ((bubble)GameObject.Find((string)objectName).GetComponent("bubble")).start = 1;
         this.apears++;
-        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)objectName).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
     }
 
     public virtual void Update()
@@ -33,11 +33,11 @@ public class bubblegen : MonoBehaviour
         {
             return;
         }
-        int num = UnityEngine.Random.Range(0, this.bird_array.length - 1);
-        object obj = this.bird_array[num];
-        ((bubble)GameObject.Find((string)obj).GetComponent("bubble")).destroyed = 0;
+        int index = UnityEngine.Random.Range(0, this.bird_array.length - 1);
+        object objectName = this.bird_array[index];
+        ((bubble)GameObject.Find((string)objectName).GetComponent("bubble")).destroyed = 0;
         this.apears++;
-        GameObject.Find((string)obj).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
+        GameObject.Find((string)objectName).transform.position = new Vector3(GameObject.Find("First Person Controller").transform.position.x + 6.84872f, 514.6723f, 1069.511f);
         // Cleared so each request places one bubble. The bubble sets gen_new again 15 s after it
         // is picked up.
         this.gen_new = 0;
