@@ -74,7 +74,7 @@ public class bubble : MonoBehaviour
             else if (this.frames % 1000 == 0 && (this.frames / 1000) % 2 != 0)
             {
                 this.currentspeed = this.minspeed;
-                this.currentvspeed = 0f - this.minvspeed;
+                this.currentvspeed = -this.minvspeed;
             }
             // This runs after the 1000-frame rule and overrides its vertical speed, since every
             // multiple of 1000 is also one of 100. At frame 1000, 1000/100 = 10 is even, so the
@@ -85,7 +85,7 @@ public class bubble : MonoBehaviour
             }
             else if (this.frames % 100 == 0 && (this.frames / 100) % 2 != 0)
             {
-                this.currentvspeed = 0f - this.minvspeed;
+                this.currentvspeed = -this.minvspeed;
             }
             this.transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
         }
@@ -93,7 +93,7 @@ public class bubble : MonoBehaviour
         {
             // After pickup, the bubble slides back while visible and stops once off screen. It
             // stays there until bubblegen clears destroyed.
-            this.currentspeed = 0f - this.maxspeed_out;
+            this.currentspeed = -this.maxspeed_out;
             this.transform.position += new Vector3(this.currentspeed, this.currentvspeed, 0f);
         }
     }

@@ -97,8 +97,8 @@ public class enemy : MonoBehaviour
         // Inspector.
         if (other.tag == "Player")
         {
-            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem - this.lost_count;
-            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed + this.lost_count;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).rem -= this.lost_count;
+            ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).destroyed += this.lost_count;
             this.audio.Play();
             int cam_dir = ((SmoothFollow)GameObject.Find("Main Camera").GetComponent("SmoothFollow")).cam_dir;
             // Both camera directions set the same flags: blink and coll_count become 1.

@@ -62,7 +62,7 @@ public class intro : MonoBehaviour
 				{
 					if (touch.phase == TouchPhase.Moved)
 					{
-						this.scrollPosition.y = this.scrollPosition.y + 4 * touch.deltaPosition.y;
+						this.scrollPosition.y += 4 * touch.deltaPosition.y;
 					}
 				}
 			}
