@@ -40,28 +40,28 @@ public class show_score : UnityEngine.MonoBehaviour
 
 	public System.Collections.IEnumerator get_rahul_score (){
 		rahulGuiText.text = UnityEngine.PlayerPrefs.GetInt("Rahulscore",0).ToString();
-		UnityEngine.WWW hs_post1 = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=Rahul&field=sum(score)");
-				yield return hs_post1;
-				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post1.text) > 0)
-						UnityEngine.PlayerPrefs.SetInt("Rahulscore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post1.text));
+		UnityEngine.WWW hs_post = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=Rahul&field=sum(score)");
+				yield return hs_post;
+				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text) > 0)
+						UnityEngine.PlayerPrefs.SetInt("Rahulscore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text));
 				rahulset = true;
 	}
 
 	public System.Collections.IEnumerator get_mamta_score (){
 		mamtaGuiText.text = UnityEngine.PlayerPrefs.GetInt("mamtascore",0).ToString();
-		UnityEngine.WWW hs_post3 = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=mamta&field=sum(score)");
-				yield return hs_post3;
-				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post3.text) > 0)
-						UnityEngine.PlayerPrefs.SetInt("mamtascore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post3.text));
+		UnityEngine.WWW hs_post = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=mamta&field=sum(score)");
+				yield return hs_post;
+				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text) > 0)
+						UnityEngine.PlayerPrefs.SetInt("mamtascore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text));
 				mamtaset = true;
 	}
 
 	public System.Collections.IEnumerator get_kejri_score (){
 		kejriGuiText.text = UnityEngine.PlayerPrefs.GetInt("kejriscore",0).ToString();
-		UnityEngine.WWW hs_post4 = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=kejri&field=sum(score)");
-				yield return hs_post4;
-				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post4.text) > 0)
-						UnityEngine.PlayerPrefs.SetInt("kejriscore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post4.text));
+		UnityEngine.WWW hs_post = new UnityEngine.WWW("http://scores.example/modi/get_score.php?table=global_scores&cond=player&value=kejri&field=sum(score)");
+				yield return hs_post;
+				if(UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text) > 0)
+						UnityEngine.PlayerPrefs.SetInt("kejriscore",UnityScript.Lang.UnityBuiltins.parseInt(hs_post.text));
 				kejriset = true;
 	}
 
