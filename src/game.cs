@@ -233,34 +233,34 @@ public object cm_name;
 			stateindex = GameObject.Find("playerstats").GetComponent<gamecontroller>().current_index;
 			cm_name = cm_array[(int)stateindex].ToString();
 			cm_s = 1;
-			object seat_tname = seats_array[(int)stateindex];
-			seats_no = seat_tname.ToString();
+			object seats_value = seats_array[(int)stateindex];
+			seats_no = seats_value.ToString();
 			// The seat count is also stored on playerstats as a string, so later scenes can read
 			// it.
-			GameObject.Find("playerstats").GetComponent<gamecontroller>().seats =  seat_tname.ToString();
+			GameObject.Find("playerstats").GetComponent<gamecontroller>().seats =  seats_value.ToString();
 			seats_s = 1;
 			r_party = party_array[(int)stateindex].ToString();
 			r_s = 1;
 			r_agenda = agenda_array[(int)stateindex].ToString();
 			r_as = 1;
-			object enemy_tname = null;
+			object enemies = null;
 			// The comparisons are exact and case-sensitive. current must be one of these four
-			// strings, or enemy_tname stays null at the ToString below.
+			// strings, or enemies stays null at the ToString below.
 			if (GameObject.Find("playerstats").GetComponent<gamecontroller>().current == "Modi") {
-				enemy_tname = modi_array[(int)stateindex];
+				enemies = modi_array[(int)stateindex];
 				}
 			if (GameObject.Find("playerstats").GetComponent<gamecontroller>().current == "Rahul") {
-				enemy_tname = rahul_array[(int)stateindex];
+				enemies = rahul_array[(int)stateindex];
 				}
 			if (GameObject.Find("playerstats").GetComponent<gamecontroller>().current == "kejri") {
-				enemy_tname = kejri_array[(int)stateindex];
+				enemies = kejri_array[(int)stateindex];
 				}
 			if (GameObject.Find("playerstats").GetComponent<gamecontroller>().current == "mamta") {
-				enemy_tname = mamta_array[(int)stateindex];
+				enemies = mamta_array[(int)stateindex];
 				}
 			// Each rival list is a comma-separated string of obstacle names that enemygen splits
 			// and looks up in the next level.
-			r_enemy = enemy_tname.ToString();
+			r_enemy = enemies.ToString();
 			r_ae = 1;
 	
 	}
